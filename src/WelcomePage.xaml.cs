@@ -19,15 +19,15 @@ namespace WLED
 
 
         // Event handler for the setup button click
-        void OnConnectButtonClicked(object sender, EventArgs e)
+        async void OnConnectButtonClicked(object sender, EventArgs e)
         {
-            
+            await Navigation.PushModalAsync(new APConnectionPage { IsSetup = true }, false);
         }
 
         // Event handler for tapping on the already-connected label
-        void OnOtherNetworkLabelClicked(object sender, EventArgs e)
+        async void OnOtherNetworkLabelClicked(object sender, EventArgs e)
         {
-
+            await Navigation.PushModalAsync(new CellularPage(), false);
         }
     }
 }

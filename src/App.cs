@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace WLED
+{
+    public class App : Application
+    {
+        public static bool cellularPageOpen;
+
+        public App()
+        {
+            MainPage = new WelcomePage();
+        }
+    }
+}
